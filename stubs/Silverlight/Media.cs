@@ -70,8 +70,47 @@ namespace System.Windows.Media.Animation
 		public Duration Duration { get; set; }
 		public RepeatBehavior RepeatBehavior { get; set; }
 
+		private static readonly List<Storyboard> Begun = new List<Storyboard>();
+		private static TimeSpan _now;
+		private TimeSpan _begin;
+
 		public void Begin()
 		{
+			_begin = _now;
+			if (!Begun.Contains(this))
+				Begun.Add(this);
+		}
+
+		/// <summary>
+		/// The plug-in host's clock: a new app starts at time zero with no storyboard begun.
+		/// </summary>
+		internal static void Restart()
+		{
+			Begun.Clear();
+			_now = TimeSpan.Zero;
+		}
+
+		/// <summary>
+		/// Sets every begun storyboard's animated properties to their values at the given time.
+		/// </summary>
+		internal static void Render(TimeSpan now)
+		{
+			_now = now;
+			foreach (var storyboard in Begun)
+				storyboard.Apply();
+		}
+
+		private void Apply()
+		{
+			long length = Duration.TimeSpan.Ticks, local = (_now - _begin).Ticks;
+			local = RepeatBehavior.IsForever ? local % length : Math.Min(local, length);
+			foreach (var animation in Children)
+			{
+				var progress = Math.Min(1.0, (double) local / animation.Duration.TimeSpan.Ticks);
+				var value = animation.From + (animation.To - animation.From) * animation.EasingFunction.Ease(progress);
+				var path = (PropertyPath) animation.GetValue(TargetPathProperty);
+				((DependencyObject) animation.GetValue(TargetProperty)).SetValue(path.Property, value);
+			}
 		}
 
 		public static void SetTarget(DoubleAnimation timeline, DependencyObject target) =>

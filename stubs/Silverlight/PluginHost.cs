@@ -29,7 +29,7 @@ namespace Silverlight
 			}
 			catch (Exception e)
 			{
-				Console.Error.WriteLine($"Cannot load the app assembly '{path}': {e.Message}");
+				Console.Error.WriteLine($"Cannot load the app assembly '{path}': {e.Message.Trim()}");
 				return 2;
 			}
 

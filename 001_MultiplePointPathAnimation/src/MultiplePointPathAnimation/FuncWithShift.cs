@@ -8,8 +8,7 @@ namespace MultiplePointPathAnimation
 	/// </summary>
 	public class FuncWithShift //part of factory
 	{
-		public Func<double, double> ShiftedFunc =>
-			new Func<double, double>(ExecFunc);
+		public Func<double, double> ShiftedFunc => ExecFunc;
 
 		private Func<double, double, double> _funcWithShift;
 		private double _shift = 0.0;

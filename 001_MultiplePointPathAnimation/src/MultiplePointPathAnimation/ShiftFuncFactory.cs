@@ -34,19 +34,18 @@ namespace MultiplePointPathAnimation
 			if(_funcWithShift==null)
 				return;
 
-			_transformedFuncWithShift =
-				new Func<double, double, double>((double t, double shift) =>
-				_funcWithShift(t, shift) + _externalShift);
+			_transformedFuncWithShift = (t, shift) =>
+				_funcWithShift(t, shift) + _externalShift;
 		}
 
 		public void SetFuncExpression(Func<double, double> func, double deltaShift)
 		{
-			_funcWithShift = new Func<double, double, double>((t, shift) =>
+			_funcWithShift = (t, shift) =>
 			{
 				// Example: deltaShift 0.1, shift 0.3, t 0.5 evaluates the path at 0.35.
 				t = t*deltaShift + shift;
 				return func(t);
-			});
+			};
 			SetTransformedFuncWithShift();
 		}
 
@@ -58,9 +57,7 @@ namespace MultiplePointPathAnimation
 		{
 			get
 			{
-				var funcWithShift =
-					new FuncWithShift(_transformedFuncWithShift, CurrentShift);
-				return funcWithShift.ShiftedFunc;
+				return new FuncWithShift(_transformedFuncWithShift, CurrentShift).ShiftedFunc;
 			}
 		}
 

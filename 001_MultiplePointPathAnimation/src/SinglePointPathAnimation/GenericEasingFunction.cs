@@ -13,8 +13,7 @@ namespace SinglePointPathAnimation
 
 		public double Ease(double normalizedTime)
 		{
-			var result = EasingFunc(normalizedTime);
-			return result;
+			return EasingFunc(normalizedTime);
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace MultiplePointPathAnimation
       e.RenderTransform = new TranslateTransform() {X = xShift, Y = yShift};
       ThePanelToAddElementTo.Children.Add(e);
 
-      return (e.RenderTransform) as TranslateTransform;
+      return e.RenderTransform as TranslateTransform;
     }
 
     public Panel ThePanelToAddElementTo { private get; set; }
@@ -144,8 +144,7 @@ namespace MultiplePointPathAnimation
     {
       get
       {
-        var f = new FuncWithShift(_transformedFuncWithShift, CurrentShift);
-        return f.ShiftedFunc;
+        return new FuncWithShift(_transformedFuncWithShift, CurrentShift).ShiftedFunc;
       }
     }
 

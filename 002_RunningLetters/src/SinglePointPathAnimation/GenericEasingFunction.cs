@@ -18,8 +18,7 @@ namespace SinglePointPathAnimation
     /// </summary>
     public double Ease(double normalizedTime)
     {
-      var d = EasingFunc(normalizedTime);
-      return d;
+      return EasingFunc(normalizedTime);
     }
 
     #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Media.Animation;
 using SinglePointPathAnimation;
-using TranslateTransform = System.Windows.Media.TranslateTransform;
 
 namespace MultiplePointPathAnimation
 {

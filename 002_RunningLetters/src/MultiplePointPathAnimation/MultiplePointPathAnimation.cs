@@ -5,7 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using SingleElementPathAnimation = SinglePointPathAnimation;
+using SinglePointPathAnimation;
 
 namespace MultiplePointPathAnimation
 {
@@ -59,7 +59,7 @@ namespace MultiplePointPathAnimation
         _yFunctionFactory.CurrentShift = currentShift;
         var element = _elementFactory.AddElement(_xFunctionFactory.LocationAtStart, _yFunctionFactory.LocationAtStart);
 
-        var anim = new SingleElementPathAnimation.TwoDAnimation
+        var anim = new TwoDAnimation
         {
           TheTranslateTransform = element,
           XFunction = _xFunctionFactory.ShiftedFunc,

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Glyphs = MultiplePointPathAnimation;
+using MultiplePointPathAnimation;
 
 namespace RunningLetters
 {
@@ -9,7 +9,7 @@ namespace RunningLetters
   /// </summary>
   public class GlyphFactory
   {
-    public void AddItemsFactory(Glyphs.ItemsAlongPathFactory itemsFactory)
+    public void AddItemsFactory(ItemsAlongPathFactory itemsFactory)
     {
       _itemsFactories.Add(itemsFactory);
     }
@@ -43,6 +43,6 @@ namespace RunningLetters
       _itemsFactories.ForEach(factory => factory.SetStoryboard(sb));
     }
 
-    private List<Glyphs.ItemsAlongPathFactory> _itemsFactories = new List<Glyphs.ItemsAlongPathFactory>();
+    private List<ItemsAlongPathFactory> _itemsFactories = new List<ItemsAlongPathFactory>();
   }
 }

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Glyphs = MultiplePointPathAnimation;
+using MultiplePointPathAnimation;
 
 namespace RunningLetters
 {
@@ -34,9 +34,9 @@ namespace RunningLetters
       var funcFordY = new Func<double, double>(t => (t < 0.5) ? -200.0*t : 200.0*t-200.0);
       // Shift must be set before XFunc and YFunc, because those setters read Shift at assignment
       // time to stretch the path; a Shift of 0.1 gives 10 dots.
-      var f1 = new Glyphs.ItemsAlongPathFactory
+      var f1 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory() { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory() { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.1,
         XFunc = funcFordX,
         YFunc = funcFordY
@@ -44,9 +44,9 @@ namespace RunningLetters
 
       var funcFordX1 = new Func<double, double>(t => t * 40.0 + 15);
       var funcFordY1 = new Func<double, double>(t => -40.0);
-      var f2 = new Glyphs.ItemsAlongPathFactory
+      var f2 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.5,
         XFunc = funcFordX1,
         YFunc = funcFordY1
@@ -71,9 +71,9 @@ namespace RunningLetters
 
       // Here XShift is inside the initializer after XFunc, so the shift applies to a function that
       // already exists; placed before XFunc it would be ignored.
-      var factoryG = new Glyphs.ItemsAlongPathFactory
+      var factoryG = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.05,
         XFunc = funcFordX3,
         YFunc = funcFordY3,
@@ -86,9 +86,9 @@ namespace RunningLetters
       var drOx = new Func<double, double>(t => Math.Cos((t + Math.PI / 30.0) * 16.6504410640259 / 3.0) * 35.0);
       var drOy = new Func<double, double>(t => Math.Sin((t + Math.PI / 30.0) * 16.6504410640259 / 3.0) * 35.0 - 35.0);
 
-      var factory1 = new Glyphs.ItemsAlongPathFactory
+      var factory1 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.1,
         XFunc = drOx,
         YFunc = drOy
@@ -97,9 +97,9 @@ namespace RunningLetters
       var funcFordX2 = new Func<double, double>(t => t * 65 - 30);
       var funcFordY2 = new Func<double, double>(t => -40.0);
 
-      var factory2 = new Glyphs.ItemsAlongPathFactory
+      var factory2 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.25,
         XFunc = funcFordX2,
         YFunc = funcFordY2
@@ -115,9 +115,9 @@ namespace RunningLetters
       var drox = new Func<double, double>(t => Math.Cos((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0);
       var droy = new Func<double, double>(t => Math.Sin((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0 - 35.0);
 
-      var factory3 = new Glyphs.ItemsAlongPathFactory
+      var factory3 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.1,
         XFunc = drox,
         YFunc = droy
@@ -126,9 +126,9 @@ namespace RunningLetters
       var funcFordX4 = new Func<double, double>(t => -35.0);
       var funcFordY4 = new Func<double, double>(t => -t*100.0);
 
-      var factory4 = new Glyphs.ItemsAlongPathFactory
+      var factory4 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.2,
         XFunc = funcFordX4,
         YFunc = funcFordY4
@@ -145,9 +145,9 @@ namespace RunningLetters
       // Same arc as the o, but lifted by a further 35 so it sits above the stem.
       var drdy = new Func<double, double>(t => Math.Sin((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0 - 70.0);
 
-      var factory5 = new Glyphs.ItemsAlongPathFactory
+      var factory5 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.1,
         XFunc = drdx,
         YFunc = drdy
@@ -156,9 +156,9 @@ namespace RunningLetters
       var funcFordX5 = new Func<double, double>(t => -35.0);
       var funcFordY5 = new Func<double, double>(t => -t * 100.0);
 
-      var factory6 = new Glyphs.ItemsAlongPathFactory
+      var factory6 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.2,
         XFunc = funcFordX5,
         YFunc = funcFordY5
@@ -175,9 +175,9 @@ namespace RunningLetters
       // A nearly flat stroke dropping from -60 to -65 across a 50-unit width.
       var funcFordY6 = new Func<double, double>(t => -60.0 - t*5.0);
 
-      var factory7 = new Glyphs.ItemsAlongPathFactory
+      var factory7 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 1.0/3.0,
         XFunc = funcFordX6,
         YFunc = funcFordY6
@@ -186,9 +186,9 @@ namespace RunningLetters
       var funcFordX7 = new Func<double, double>(t => -35.0);
       var funcFordY7 = new Func<double, double>(t => -t * 70.0);
 
-      var factory8 = new Glyphs.ItemsAlongPathFactory
+      var factory8 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.25,
         XFunc = funcFordX7,
         YFunc = funcFordY7
@@ -205,9 +205,9 @@ namespace RunningLetters
       var funcFordX8 = new Func<double, double>(t => Math.Cos(t * (2.0 * Math.PI)) * 35.0);
       var funcFordY8 = new Func<double, double>(t => Math.Sin(t * (2.0 * Math.PI)) * 35.0 - 35.0);
 
-      var factory9 = new Glyphs.ItemsAlongPathFactory
+      var factory9 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.1,
         XFunc = funcFordX8,
         YFunc = funcFordY8,
@@ -221,9 +221,9 @@ namespace RunningLetters
       var funcFordX9 = new Func<double, double>(t =>  Math.Cos((t + 0.25) * (6.0 * Math.PI) / 4) * 18.0);
       var funcFordY9 = new Func<double, double>(t => Math.Sin((t + 0.25) * (6.0 * Math.PI) / 4) * 18.0 - 51.0);
 
-      var factory91 = new Glyphs.ItemsAlongPathFactory
+      var factory91 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.25,
         XFunc = funcFordX9,
         YFunc = funcFordY9
@@ -232,9 +232,9 @@ namespace RunningLetters
       var funcFordX10 = new Func<double, double>(t => Math.Cos((t+1.0) * (6.0 * Math.PI) / 4) * 18.0 - 15);
       var funcFordY10 = new Func<double, double>(t => Math.Sin((t + 1.0) * (6.0 * Math.PI) / 4) * 18);
 
-      var factory92 = new Glyphs.ItemsAlongPathFactory
+      var factory92 = new ItemsAlongPathFactory
       {
-        TheElementFactory = new Glyphs.ElementFactory { ThePanelToAddElementTo = LayoutRoot },
+        TheElementFactory = new ElementFactory { ThePanelToAddElementTo = LayoutRoot },
         Shift = 0.25,
         XFunc = funcFordY10,
         YFunc = funcFordX10

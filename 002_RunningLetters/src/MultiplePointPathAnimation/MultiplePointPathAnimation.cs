@@ -57,11 +57,11 @@ namespace MultiplePointPathAnimation
         // capture CurrentShift at that moment.
         _xFunctionFactory.CurrentShift = currentShift;
         _yFunctionFactory.CurrentShift = currentShift;
-        var element = _elementFactory.AddElement(_xFunctionFactory.LocationAtStart, _yFunctionFactory.LocationAtStart);
+        var translateTransform = _elementFactory.AddElement(_xFunctionFactory.LocationAtStart, _yFunctionFactory.LocationAtStart);
 
         var anim = new TwoDAnimation
         {
-          TheTranslateTransform = element,
+          TheTranslateTransform = translateTransform,
           XFunction = _xFunctionFactory.ShiftedFunc,
           YFunction = _yFunctionFactory.ShiftedFunc
         };

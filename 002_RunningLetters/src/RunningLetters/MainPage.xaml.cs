@@ -83,8 +83,8 @@ namespace RunningLetters
       factoryG.SetStoryboard(sb);
 
       // O
-      var drOx = new Func<double, double>(t => Math.Cos((t + Math.PI / 30.0) * 16.6504410640259 / 3.0) * 35.0);
-      var drOy = new Func<double, double>(t => Math.Sin((t + Math.PI / 30.0) * 16.6504410640259 / 3.0) * 35.0 - 35.0);
+      var drOx = new Func<double, double>(t => Math.Cos((t + Math.PI / 30.0) * (5.3 * Math.PI) / 3.0) * 35.0);
+      var drOy = new Func<double, double>(t => Math.Sin((t + Math.PI / 30.0) * (5.3 * Math.PI) / 3.0) * 35.0 - 35.0);
 
       var factory1 = new ItemsAlongPathFactory
       {
@@ -112,8 +112,8 @@ namespace RunningLetters
       factoryO.SetStoryboard(sb);
 
       // o
-      var drox = new Func<double, double>(t => Math.Cos((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0);
-      var droy = new Func<double, double>(t => Math.Sin((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0 - 35.0);
+      var drox = new Func<double, double>(t => Math.Cos((t + 2.0 / 3.0) * (5.3 * Math.PI) / 3.0) * 35.0);
+      var droy = new Func<double, double>(t => Math.Sin((t + 2.0 / 3.0) * (5.3 * Math.PI) / 3.0) * 35.0 - 35.0);
 
       var factory3 = new ItemsAlongPathFactory
       {
@@ -141,9 +141,9 @@ namespace RunningLetters
       factoryo.SetStoryboard(sb);
 
       // d
-      var drdx = new Func<double, double>(t => Math.Cos((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0);
+      var drdx = new Func<double, double>(t => Math.Cos((t + 2.0 / 3.0) * (5.3 * Math.PI) / 3.0) * 35.0);
       // Same arc as the o, but lifted by a further 35 so it sits above the stem.
-      var drdy = new Func<double, double>(t => Math.Sin((t + 2.0 / 3.0) * 16.6504410640259 / 3.0) * 35.0 - 70.0);
+      var drdy = new Func<double, double>(t => Math.Sin((t + 2.0 / 3.0) * (5.3 * Math.PI) / 3.0) * 35.0 - 70.0);
 
       var factory5 = new ItemsAlongPathFactory
       {
